@@ -1,0 +1,94 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using ZXing.Net.Mobile.Forms;
+
+using LorsaLia.Activos.ViewModels;
+using LorsaLia.Activos.Model;
+using LorsaLia.Activos.Data;
+using LorsaLia.Activos.Model.Ubicaciones;
+using LorsaLia.Activos.Model.Estados;
+using LorsaLia.Activos.Model.Categorias;
+using System;
+using LorsaLia.Activos;
+using LorsaLia.Resources;
+
+namespace LorsaLia.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class EdicionActivos : ContentPage
+    {
+        EdicionActivosViewModel _editor;
+
+        public EdicionActivos()
+        {
+            InitializeComponent();
+
+            BindingContext = _editor = new EdicionActivosViewModel(this);
+            NavigationPage.SetHasNavigationBar(this, false);
+
+            // LoadSelects is async void and not awaited, so the constructor returns before the
+            // lists and record are loaded.
+            LoadSelects();
+        }
+
+        async void LoadSelects()
+        {
+            // The three lists and the record load in order before any picker is preselected, so
+            // the indices are set against filled lists.
+            await _editor.ExecuteLoadUbicaciones();
+            await _editor.ExecuteLoadEstados();
+            await _editor.ExecuteLoaCategory();
+            await _editor.ExecuteLoadItemsCommand();
+
+            // Each picker index is the record's id minus one (id 3 selects item 2). That holds
+            // only while each list holds ids from 1 upward with no gaps, in list order.
+            pickerCategory.SelectedIndex = ((int)_editor.IdCategoria) -1;
+            pickerEstado.SelectedIndex = ((int)_editor.IdEstado) - 1;
+            pickerUbicacion.SelectedIndex = ((int)_editor.IdUbicacion)-1;
+        }
+
+        void pickerCategory_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        {
+            // The handler reads SelectedItem as ECategoriaActivo and uses it with no null check,
+            // so a cleared selection (index -1) would throw.
+            var selectedItem = pickerCategory.SelectedItem as ECategoriaActivo;
+            _editor.IdCategoria = selectedItem.IdCategoria;
+        }
+
+        void pickerUbicacion_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        {
+            var selectedItem = pickerUbicacion.SelectedItem as EUbicacionActivo;
+            _editor.IdUbicacion = selectedItem.IdUbicacion;
+        }
+
+        void pickerEstado_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        {
+            var selectedItem = pickerEstado.SelectedItem as EEstadosActivo;
+            _editor.IdEstado = selectedItem.IdEstado;
+        }
+
+        void DateofBought_DateSelected(System.Object sender, Xamarin.Forms.DateChangedEventArgs e)
+        {
+            var selectedDate = DateofBought.Date;
+            _editor.FechaCompra = selectedDate;
+        }
+
+        void btn_borrar_Clicked(System.Object sender, System.EventArgs e)
+        {
+            // The pickers keep their selection; only text fields and the date are reset.
+            numeroEtiqueta.Text = "";
+            DescripcionCorta.Text = "";
+            descripcionCategoria.Text = "";
+            descripcionEstado.Text = "";
+
+            marcaActivo.Text = "";
+            modeloActivo.Text = "";
+            numeroSerie.Text = "";
+            // Cost resets to "0" rather than empty, unlike the other fields.
+            activoCosto.Text = "0";
+            numeroFactura.Text = "";
+            DateofBought.Date = DateTime.Now;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace LorsaLia.Views
+{
+	public partial class InformacionActivos : ContentPage
+	{
+	}
+}
