@@ -231,8 +231,8 @@ namespace LorsaLia.ViewModels
                 actualiza.identificacion = Identificacion;
                 actualiza.idPerfilUsuario = ((Usuario)Xamarin.Forms.Application.Current.Properties["Usuario"]).IdPerfilUsuario;
                 string UrlOPContratoPservicio = ValoresServicioWeb.urlActivoporCategoria + "ActualizarPerfil";
-                ActualizarPerfilResult respuestaServicio = await _webService.PostAsync<EPerfilActualizarIn, ActualizarPerfilResult>(UrlOPContratoPservicio, actualiza);
-                if (!respuestaServicio.State)
+                EPerfilActualizarResult respuestaServicio = await _webService.PostAsync<EPerfilActualizarIn, EPerfilActualizarResult>(UrlOPContratoPservicio, actualiza);
+                if (respuestaServicio.ActualizarPerfilResult.State)
                 {
                     await page.DisplayAlert(MensajesResource.TituloInfo, MensajesResource.MsjActualExito, MensajesResource.BtnAceptar);
                 }

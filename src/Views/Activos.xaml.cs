@@ -1,10 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
-using LorsaLia.Activos.Interface;
 using LorsaLia.Activos.Model;
 using LorsaLia.Activos.ViewModels;
-using LorsaLia.Connection.AuthenticationActiveDirectory;
-using LorsaLia.Preferences;
 using LorsaLia.Resources.Mensajes;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -5,7 +5,6 @@ using ZXing.Net.Mobile.Forms;
 
 using LorsaLia.Activos.ViewModels;
 using LorsaLia.Activos.Model;
-using LorsaLia.Activos.Data;
 using LorsaLia.Activos.Model.Ubicaciones;
 using LorsaLia.Activos.Model.Estados;
 using LorsaLia.Activos.Model.Categorias;

@@ -2,7 +2,7 @@ using Xamarin.Forms.Xaml;
 
 namespace LorsaLia.Views {
     public partial class InformacionActivos : global::Xamarin.Forms.ContentPage {
-        private sealed partial class ActivoTemplate {
+        private sealed partial class ItemTemplateLoader {
             /// <summary>
             /// Builds one detail card per call. Every call creates fresh views, so no label or
             /// binding is shared between cards. Each label's BindingContext comes from the item the

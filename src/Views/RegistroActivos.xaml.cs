@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using LorsaLia.Activos.Model.Ubicaciones;
 using LorsaLia.Activos.ViewModels;
-using LorsaLia.Activos.Model.Activos;
 using LorsaLia.Activos.Model.Categorias;
 using LorsaLia.Activos.Model.Estados;
 

@@ -334,11 +334,11 @@ namespace LorsaLia.Activos.ViewModels
                
 
                 string url = ValoresServicioWeb.urlActivoporCategoria + "ActualizarActivos";
-                // State is read directly on the result type, with no wrapper property as in the
-                // other responses.
+                // State is read inside the ActualizarActivosResult wrapper, as in the other
+                // responses.
                 var result = await _webService.PostAsync<Activos.Model.ActivosActualizar.EActivoActualizarIn,
-                        Activos.Model.ActivosActualizar.ActualizarActivosResult>(url, json);
-                if (!result.State)
+                        Activos.Model.ActivosActualizar.EActivoActualizarResult>(url, json);
+                if (result.ActualizarActivosResult.State)
                 {
                     await this.page.DisplayAlert(MensajesResource.TituloInfo, MensajesResource.MsjActivActual, MensajesResource.BtnAceptar);
                     return;

@@ -5,6 +5,7 @@ using LorsaLia.Models;
 using LorsaLia.Resources.Mensajes;
 using LorsaLia.Services;
 using LorsaLia.Utilities;
+using LorsaLia.Views;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -129,7 +130,7 @@ namespace LorsaLia.Activos.ViewModels
         async void OnItemSelected(EObtenerActivo item) {
             if (item == null)
                 return;
-            await Shell.Current.GoToAsync($"InformacionActivos?{nameof(InformacionActivoViewModel.IdActivo)}={item.IdActivo}");
+            await Shell.Current.GoToAsync($"InformacionActivos?{nameof(ActivoPorIDViewModel.IdActivo)}={item.IdActivo}");
 
 
 

@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace LorsaLia.Views
-{
-	public partial class InformacionActivos : ContentPage
-	{
-	}
-}
