@@ -27,7 +27,7 @@ namespace Plugin.Settings
     /// </summary>
     class ArchivoSettings : ISettings
     {
-        static string Ruta => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorsaLia", "settings.txt");
+        static string Ruta => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "LorsaLia", "settings.txt");
 
         static Dictionary<string, string> Leer()
         {

@@ -83,7 +83,7 @@ public class Telefono : IDisposable
             aviso = "error: " + e.GetBaseException().Message;
         }
         Asentar();
-        var salida = errores.ToString() + (aviso == null ? "" : aviso + "\n") + (aviso == null || aviso.StartsWith("error") ? Mostrar() : "");
+        var salida = errores.ToString() + (aviso == null ? Mostrar() : aviso);
         errores.Clear();
         return salida.TrimEnd();
     }
@@ -253,14 +253,12 @@ public class Telefono : IDisposable
         var elementos = Elementos();
         if (int.TryParse(nombre, out var numero))
             return numero >= 1 && numero <= elementos.Count && (elementos[numero - 1] is T || typeof(T) == typeof(Element)) ? elementos[numero - 1] : throw new Exception($"no hay un elemento {numero} de ese tipo");
+        List<Element> Hallados(string buscado) => elementos.Where(e => (e is T || typeof(T) == typeof(Element)) && Nombres(e).Contains(buscado)).ToList();
+        var hallados = Hallados(nombre);
         var n = 1;
         var partes = nombre.Split(' ');
-        if (partes.Length > 1 && int.TryParse(partes[^1], out var enesimo))
-        {
-            n = enesimo;
-            nombre = string.Join(" ", partes[..^1]);
-        }
-        var hallados = elementos.Where(e => (e is T || typeof(T) == typeof(Element)) && Nombres(e).Contains(nombre)).ToList();
+        if (hallados.Count == 0 && partes.Length > 1 && int.TryParse(partes[^1], out n))
+            hallados = Hallados(string.Join(" ", partes[..^1]));
         return hallados.Count >= n && n >= 1 ? hallados[n - 1] : throw new Exception($"no hay «{nombre}» en la pantalla");
     }
 
@@ -376,7 +374,7 @@ public class Telefono : IDisposable
     static string Linea(Element e) => e switch
     {
         Label l => Texto(l),
-        InputView i => $"{e.StyleId ?? (i as Entry)?.Placeholder} = {i.Text}",
+        InputView i => $"{e.StyleId ?? (i as Entry)?.Placeholder ?? e.GetType().Name} = {i.Text}",
         Picker p => $"{e.StyleId}: {(p.SelectedIndex >= 0 ? p.Items[p.SelectedIndex] : "(sin elegir)")}  opciones: {string.Join(" | ", p.Items)}",
         DatePicker d => $"{e.StyleId} = {d.Date:yyyy-MM-dd}",
         CheckBox c => $"{e.StyleId} [{(c.IsChecked ? "x" : " ")}]",
