@@ -266,8 +266,10 @@ public class Telefono : IDisposable
     {
         yield return e.StyleId;
         yield return Texto(e);
-        if (e is InputView entrada && entrada is Entry entry)
+        if (e is Entry entry)
             yield return entry.Placeholder;
+        if (e is InputView)
+            yield return e.GetType().Name;
         if (e is ImageButton imagen && imagen.Source is FileImageSource archivo)
             yield return archivo.File;
     }
@@ -489,7 +491,7 @@ public class Telefono : IDisposable
         public string GetMD5Hash(string input) => Convert.ToHexString(System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(input)));
         public Color GetNamedColor(string name) => Color.Default;
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => new HttpClient().GetStreamAsync(uri, cancellationToken);
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new Almacen();
         public void OpenUriAction(Uri uri) { }
         public void QuitApplication() { }
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 40));
@@ -509,6 +511,21 @@ public class Telefono : IDisposable
                     reloj.Dispose();
             }, null), null, interval, interval);
         }
+    }
+
+    /// <summary>
+    /// The app's own storage (the image cache), a folder of the phone's.
+    /// </summary>
+    class Almacen : IIsolatedStorageFile
+    {
+        static readonly string raiz = Directory.CreateTempSubdirectory("telefono").FullName;
+        static string Ruta(string ruta) => Path.Combine(raiz, ruta);
+        public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Ruta(path)));
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Ruta(path)));
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Ruta(path)));
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Ruta(path))));
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(new FileStream(Ruta(path), mode, access, share));
     }
 
     class Reloj : Ticker
