@@ -2,7 +2,6 @@
 // package can be had here, so this program plays the host: it gives Xamarin.Forms its platform
 // services (one loop for the main thread, timers, sizes), starts the real App, shows the page on top
 // as text and takes typed commands in place of touches. Dialogs reach it through MessagingCenter.
-using System.Collections;
 using System.Diagnostics;
 using System.Globalization;
 using System.Reflection;
