@@ -64,7 +64,9 @@ public class TrabajosTests
         var busqueda = s.Hacer("escribir txtsearch hp");
         Assert.Contains("Impresora HP LaserJet", busqueda);
         Assert.DoesNotContain("Silla ergonómica", busqueda);
-        Assert.Contains("Silla ergonómica", s.Hacer("escribir txtsearch"));
+        var todos = s.Hacer("escribir txtsearch");
+        Assert.Single(Regex.Matches(todos, "Silla ergonómica"));
+        Assert.Single(Regex.Matches(todos, "Laptop Dell Latitude 5420"));
         Assert.Contains("Esta función estará disponible próximamente", s.Hacer("tocar Icono_Camara.png 2"));
     }
 

@@ -93,9 +93,9 @@ namespace LorsaLia.Activos.ViewModels
 
         private async Task ExecuteLoadItems()
         {
-            this.IsBusy = true;
             // Read before the try. If "Usuario" is missing from Application.Current.Properties,
-            // KeyNotFoundException leaves the command with IsBusy still true.
+            // KeyNotFoundException leaves the command with IsBusy still true, as the RefreshView or
+            // OnAppearing set it.
             int perfilEmpresa = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilEmpresa;
             try
             {
