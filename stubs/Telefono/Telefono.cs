@@ -3,6 +3,7 @@
 // services (one loop for the main thread, timers, sizes), starts the real App, shows the page on top
 // as text and takes typed commands in place of touches. Dialogs reach it through MessagingCenter.
 using System.Diagnostics;
+using System.Diagnostics.Tracing;
 using System.Globalization;
 using System.Reflection;
 using System.Text;
@@ -389,22 +390,9 @@ public class Telefono : IDisposable
     internal class Bucle : SynchronizationContext
     {
         readonly Queue<(SendOrPostCallback, object)> cola = new Queue<(SendOrPostCallback, object)>();
-        int peticiones;
+        readonly Peticiones peticiones = new Peticiones();
         public int Hilo = Environment.CurrentManagedThreadId;
         public Action<Exception> Error;
-
-        public Bucle()
-        {
-            DiagnosticListener.AllListeners.Subscribe(new Observador(l =>
-            {
-                if (l.Name == "HttpHandlerDiagnosticListener")
-                    l.Subscribe(new Observador<KeyValuePair<string, object>>(e =>
-                    {
-                        if (e.Key.EndsWith("HttpRequestOut.Start")) Interlocked.Increment(ref peticiones);
-                        if (e.Key.EndsWith("HttpRequestOut.Stop")) Interlocked.Decrement(ref peticiones);
-                    }), (nombre, a, b) => true);
-            }));
-        }
 
         public override void Post(SendOrPostCallback d, object state)
         {
@@ -433,7 +421,7 @@ public class Telefono : IDisposable
                 {
                     if (cola.Count == 0)
                     {
-                        if (Volatile.Read(ref peticiones) > 0)
+                        if (Volatile.Read(ref peticiones.EnCurso) > 0)
                             quieto.Restart();
                         else if (quieto.ElapsedMilliseconds > 80)
                             return;
@@ -455,22 +443,24 @@ public class Telefono : IDisposable
         }
     }
 
-    class Observador : IObserver<DiagnosticListener>
+    /// <summary>
+    /// Counts the requests that HttpClient has begun and not yet ended. HttpClient tells of each
+    /// on the caller's thread as it is sent, before its handler runs.
+    /// </summary>
+    class Peticiones : EventListener
     {
-        readonly Action<DiagnosticListener> alLlegar;
-        public Observador(Action<DiagnosticListener> alLlegar) => this.alLlegar = alLlegar;
-        public void OnNext(DiagnosticListener value) => alLlegar(value);
-        public void OnError(Exception error) { }
-        public void OnCompleted() { }
-    }
+        public int EnCurso;
 
-    class Observador<T> : IObserver<T>
-    {
-        readonly Action<T> alLlegar;
-        public Observador(Action<T> alLlegar) => this.alLlegar = alLlegar;
-        public void OnNext(T value) => alLlegar(value);
-        public void OnError(Exception error) { }
-        public void OnCompleted() { }
+        protected override void OnEventSourceCreated(EventSource fuente)
+        {
+            if (fuente.Name == "System.Net.Http") EnableEvents(fuente, EventLevel.Informational);
+        }
+
+        protected override void OnEventWritten(EventWrittenEventArgs e)
+        {
+            if (e.EventName == "RequestStart") Interlocked.Increment(ref EnCurso);
+            if (e.EventName == "RequestStop") Interlocked.Decrement(ref EnCurso);
+        }
     }
 
     /// <summary>
