@@ -32,9 +32,10 @@ namespace LorsaLia.Services
                 // return
                 return result;
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                return exception.ToString();
+                // The failure reaches the caller, which turns it into its own reply.
+                throw;
             }
         }
     }

@@ -111,6 +111,9 @@ namespace LorsaLia.ViewModels
         async System.Threading.Tasks.Task CambioContrasena()
         {
             string mail = await page.DisplayPromptAsync(MensajesResource.TituloMsjFotoSelect, MensajesResource.MsjIngCorreo, "OK", "Cancel");
+            // Cancel gives null and ends here with no alert.
+            if (mail == null)
+                return;
             try
             {
                 ECorreoValidacionIng data = new ECorreoValidacionIng();
@@ -155,7 +158,7 @@ namespace LorsaLia.ViewModels
             }
             catch (Exception)
             {
-
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
         }
         #endregion

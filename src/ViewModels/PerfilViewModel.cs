@@ -107,7 +107,7 @@ namespace LorsaLia.ViewModels
         #endregion
         /// <summary>
         /// Rebuilds the country list from the service. The list is cleared first, so a failed call
-        /// leaves it empty, and errors are swallowed.
+        /// leaves it empty, and shows the error alert.
         /// </summary>
         public async Task ExecuteLoadPaises()
         {
@@ -127,7 +127,7 @@ namespace LorsaLia.ViewModels
             }
             catch (Exception)
             {
-
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -165,20 +165,23 @@ namespace LorsaLia.ViewModels
                     ImagenPerfil = item.ImagenPerfil;
                     if (ImagenPerfil != null && ImagenPerfil.Contains("http"))//valida si en el string de la foto del perfil contiene http
                     {
-                        ImagenPerfil = ImagenPerfil.Replace("http", "https");//en el string conteo http, en su lugar pone un https
+                        ImagenPerfil = ImagenPerfil.Replace("http:", "https:");//en el string conteo http, en su lugar pone un https
                     }
                     else if (ImagenPerfil == "" || ImagenPerfil == null)
                     {
                         ImagenPerfil = "Icono_Perfil_Blanco.png";
                     }
+                    else
+                    {
+                        // A bare file name is placed under the photo folder for this user id, e.g.
+                        // id 42 gives UrlFoto + "42/" + the name.
+                        ImagenPerfil = ValoresServicioWeb.UrlFoto + EPerfil.IdPerfilUsuario.ToString() + "/" + ImagenPerfil;
+                    }
                 }
-                // After the loop, the photo value is placed under the photo folder for this user
-                // id, e.g. id 42 gives UrlFoto + "42/" + the name.
-                ImagenPerfil = ValoresServicioWeb.UrlFoto + EPerfil.IdPerfilUsuario.ToString() + "/" + ImagenPerfil;
             }
             catch (Exception)
             {
-
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -187,8 +190,8 @@ namespace LorsaLia.ViewModels
         }
 
         /// <summary>
-        /// Uploads a photo to the sports service and ignores the reply. Any failure is swallowed,
-        /// and IsBusy is always cleared afterwards.
+        /// Uploads a photo to the sports service and ignores the reply. A failure reaches the
+        /// caller, and IsBusy is always cleared afterwards.
         /// </summary>
         public async Task CambiarFoto(FotoPerfil fotoPerfil)
         {
@@ -201,7 +204,7 @@ namespace LorsaLia.ViewModels
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -243,7 +246,7 @@ namespace LorsaLia.ViewModels
             }
             catch (Exception)
             {
-
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -253,25 +256,31 @@ namespace LorsaLia.ViewModels
 
         /// <summary>
         /// Asks for confirmation, then asks the service to mail a password change link using the
-        /// e-mail and name already loaded into this view model. Unlike the login flow, there is no
-        /// catch here, so call errors propagate to the command.
+        /// e-mail and name already loaded into this view model. A failed call shows the error alert.
         /// </summary>
         async Task EnvioCorreo()
         {
             var CambioContrasena = await page.DisplayAlert(MensajesResource.TituloMsjFotoSelect, MensajesResource.MsjCambioContrasena, MensajesResource.BtnSi, "No");
             if (CambioContrasena)
             {
-                ECorreoEnvioIng datacorreoEnvio = new ECorreoEnvioIng();
-                datacorreoEnvio.correoUsuario = Correo;
-                datacorreoEnvio.idperfil = ((Usuario)Xamarin.Forms.Application.Current.Properties["Usuario"]).IdPerfilUsuario;
-                datacorreoEnvio.usuario = Nombre;
-                string urlenvio = ValoresServicioWeb.urlActivoporCategoria + "EnviarCorreoPassword";
-                ECorroEnvioResult resultenvio = await _webService.PostAsync<ECorreoEnvioIng, ECorroEnvioResult>(urlenvio, datacorreoEnvio);
-                if (resultenvio.EnviarCorreoPasswordResult.State)
+                try
                 {
-                    await page.DisplayAlert(MensajesResource.TituloMsjFotoSelect, MensajesResource.MsjVerCorreo, MensajesResource.BtnAceptar);
+                    ECorreoEnvioIng datacorreoEnvio = new ECorreoEnvioIng();
+                    datacorreoEnvio.correoUsuario = Correo;
+                    datacorreoEnvio.idperfil = ((Usuario)Xamarin.Forms.Application.Current.Properties["Usuario"]).IdPerfilUsuario;
+                    datacorreoEnvio.usuario = Nombre;
+                    string urlenvio = ValoresServicioWeb.urlActivoporCategoria + "EnviarCorreoPassword";
+                    ECorroEnvioResult resultenvio = await _webService.PostAsync<ECorreoEnvioIng, ECorroEnvioResult>(urlenvio, datacorreoEnvio);
+                    if (resultenvio.EnviarCorreoPasswordResult.State)
+                    {
+                        await page.DisplayAlert(MensajesResource.TituloMsjFotoSelect, MensajesResource.MsjVerCorreo, MensajesResource.BtnAceptar);
+                    }
+                    else
+                    {
+                        await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
+                    }
                 }
-                else
+                catch (Exception)
                 {
                     await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
                 }

@@ -26,6 +26,7 @@ namespace LorsaLia.Views
             // answers.
             if (await DisplayAlert(MensajesResource.TituloMsjFotoSelect, MensajesResource.MsjSalir, MensajesResource.BtnSi, "No"))
             {
+                btnCerrarSesion_Clicked(this, EventArgs.Empty);
                 App.Current.MainPage = new Login();
             }
             else
@@ -35,8 +36,7 @@ namespace LorsaLia.Views
         }
 
         /// <summary>
-        /// Only this handler clears the stored credentials; the confirmation in Load leaves them
-        /// untouched.
+        /// Clears the stored credentials; the confirmed sign-out in Load runs it too.
         /// </summary>
         private void btnCerrarSesion_Clicked(object sender, EventArgs e)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using LorsaLia.ViewModels;
 using Xamarin.Forms;
 using LorsaLia.Models;
@@ -28,10 +29,10 @@ namespace LorsaLia.Views
             await _perfiles.ExecuteLoadPaises();
             await _perfiles.ExecuteLoadItems();
             
-            // Pais is 1-based while SelectedIndex is 0-based, so this assumes country IDs run 1,
-            // 2, 3… in list order; Pais 0 gives -1, which leaves no country selected. Setting the
-            // index raises pickerPais_SelectedIndexChanged, which writes Pais and CodigoArea back.
-            pickerPais.SelectedIndex = _perfiles.Pais - 1;
+            // The country whose id is Pais is selected, wherever it stands in the list; none found
+            // leaves no country selected. Selecting raises pickerPais_SelectedIndexChanged, which
+            // writes Pais and CodigoArea back.
+            pickerPais.SelectedItem = _perfiles.EObtenerPaises.FirstOrDefault(p => p.IdPais == _perfiles.Pais);
         }
 
         void pickerPais_SelectedIndexChanged(object sender, EventArgs e)
@@ -59,7 +60,7 @@ namespace LorsaLia.Views
 
                 if (eleccion)
                 {
-                    if (CrossMedia.Current.IsTakePhotoSupported)
+                    if (CrossMedia.Current.IsPickPhotoSupported)
                     {
                         var imagen = await CrossMedia.Current.PickPhotoAsync(new PickMediaOptions
                         {
@@ -191,6 +192,7 @@ namespace LorsaLia.Views
             }
             catch (Exception)
             {
+                LoadingProgress.IsRunning = false;
                 await DisplayAlert(MensajesResource.TituloMsjFotoSelect, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
         }

@@ -10,7 +10,7 @@ namespace Plugin.Media.Abstractions
 {
     public interface IMedia
     {
-        bool IsTakePhotoSupported { get; }
+        bool IsPickPhotoSupported { get; }
         Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
     }
@@ -72,7 +72,7 @@ namespace Plugin.Media
 
         class Dispositivo : IMedia
         {
-            public bool IsTakePhotoSupported => true;
+            public bool IsPickPhotoSupported => true;
 
             public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult(Tomar());
 
