@@ -9,6 +9,7 @@ using LorsaLia.Activos.Model.Ubicaciones;
 using LorsaLia.Activos.Model.Estados;
 using LorsaLia.Activos.Model.Categorias;
 using System;
+using System.Linq;
 using LorsaLia.Activos;
 using LorsaLia.Resources;
 
@@ -40,11 +41,10 @@ namespace LorsaLia.Views
             await _editor.ExecuteLoaCategory();
             await _editor.ExecuteLoadItemsCommand();
 
-            // Each picker index is the record's id minus one (id 3 selects item 2). That holds
-            // only while each list holds ids from 1 upward with no gaps, in list order.
-            pickerCategory.SelectedIndex = ((int)_editor.IdCategoria) -1;
-            pickerEstado.SelectedIndex = ((int)_editor.IdEstado) - 1;
-            pickerUbicacion.SelectedIndex = ((int)_editor.IdUbicacion)-1;
+            // Each picker selects the item whose id is the record's, wherever it stands in its list.
+            pickerCategory.SelectedItem = _editor.EObtenerCategorias.FirstOrDefault(c => c.IdCategoria == _editor.IdCategoria);
+            pickerEstado.SelectedItem = _editor.EObtenerEstados.FirstOrDefault(c => c.IdEstado == _editor.IdEstado);
+            pickerUbicacion.SelectedItem = _editor.EObtenerUbicaciones.FirstOrDefault(c => c.IdUbicacion == _editor.IdUbicacion);
         }
 
         void pickerCategory_SelectedIndexChanged(System.Object sender, System.EventArgs e)

@@ -79,6 +79,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception ex)
             {
+                await this.page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {

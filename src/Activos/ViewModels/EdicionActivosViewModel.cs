@@ -156,14 +156,11 @@ namespace LorsaLia.Activos.ViewModels
                     this.NumActivo = activo.NumActivo;
                     this.NumEtiqueta = activo.NumEtiqueta;
                     this.DescCorta = activo.DescripcionCorta;
-                    // idCategoria, idEstado and idUbicacion are set through their fields. No
-                    // PropertyChanged is raised for IdCategoria, IdEstado or IdUbicacion, so bound
-                    // views are not told of these three values.
-                    this.idCategoria = activo.IdCategoria;
+                    this.IdCategoria = activo.IdCategoria;
                     this.DesCategoria = activo.DescripcionCategoria;
-                    this.idEstado = activo.IdEstado;
+                    this.IdEstado = activo.IdEstado;
                     this.DesEstado = activo.DescripcionEstado;
-                    this.idUbicacion = activo.IdUbicacion;
+                    this.IdUbicacion = activo.IdUbicacion;
                     this.Marca = activo.Marca;
                     this.Modelo = activo.Modelo;
                     this.NumSerie = activo.Serie;
@@ -176,8 +173,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception e)
             {
-                
-
+                await this.page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -211,7 +207,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception ex)
             {
-               
+                await this.page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -244,7 +240,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception ex)
             {
-               
+                await this.page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -275,7 +271,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception ex)
             {
-                
+                await this.page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -350,7 +346,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception e)
             {
-              
+                await this.page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {

@@ -115,8 +115,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception e)
             {
-                
-
+                await Application.Current.MainPage.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -149,8 +148,7 @@ namespace LorsaLia.Activos.ViewModels
 
         /// <summary>
         /// An empty or null search value reloads the full list. Otherwise ObtenerActivos is asked
-        /// for matches within the user's company profile. This method has no try, so a failed
-        /// request propagates to FiltroLista.
+        /// for matches within the user's company profile. A failed request shows the error alert.
         /// </summary>
         public async Task GetSearchResults()
         {
@@ -159,23 +157,28 @@ namespace LorsaLia.Activos.ViewModels
                 await ExecuteLoadItems();
                 return;
             }
-            EFiltrarActivosIn json = new EFiltrarActivosIn();
-            json.valor = ValorSearch;
-            json.IdPerfilEmpresa = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilEmpresa;
-
-            EObtenerTotalActivos.Clear();
-            string path = ValoresServicioWeb.urlActivoporCategoria + "ObtenerActivos";
-            var activosResult =
-                await this._webService.PostAsync<EFiltrarActivosIn, ETotalActivosResult>(path,json);
-
-            // Matches come back under ObtenerActivoResult, not ObtenerActivosTotalResult, of the
-            // same result type.
-            foreach (var activo in activosResult.ObtenerActivoResult.EObtenerActivos)
+            try
             {
-                this.EObtenerTotalActivos.Add(activo);
-            }
-            
+                EFiltrarActivosIn json = new EFiltrarActivosIn();
+                json.valor = ValorSearch;
+                json.IdPerfilEmpresa = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilEmpresa;
 
+                EObtenerTotalActivos.Clear();
+                string path = ValoresServicioWeb.urlActivoporCategoria + "ObtenerActivos";
+                var activosResult =
+                    await this._webService.PostAsync<EFiltrarActivosIn, ETotalActivosResult>(path,json);
+
+                // Matches come back under ObtenerActivoResult, not ObtenerActivosTotalResult, of the
+                // same result type.
+                foreach (var activo in activosResult.ObtenerActivoResult.EObtenerActivos)
+                {
+                    this.EObtenerTotalActivos.Add(activo);
+                }
+            }
+            catch (Exception)
+            {
+                await Application.Current.MainPage.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
+            }
         }
 
         async void AddNewItem(object obj)
@@ -251,7 +254,7 @@ namespace LorsaLia.Activos.ViewModels
                 {
                     Application.Current.MainPage.Navigation.PopModalAsync();
 
-                    var disp = string.IsNullOrEmpty(result.Text) ? "" : result.Text;
+                    TagCode = string.IsNullOrEmpty(result.Text) ? "" : result.Text;
                 });
             };
             // The scanner is wrapped in a NavigationPage so that its title and Close toolbar item

@@ -139,8 +139,8 @@ namespace LorsaLia.Activos.ViewModels
         }
 
         /// <summary>
-        /// Reloads categories from the service; on any failure the list stays empty and no message
-        /// is shown.
+        /// Reloads categories from the service; on any failure the list stays empty and the error
+        /// alert is shown.
         /// </summary>
         public async Task ExecuteLoaCategory()
         {
@@ -153,7 +153,7 @@ namespace LorsaLia.Activos.ViewModels
             {
                 String url = ValoresServicioWeb.urlActivoporCategoria + "ObtenerCategorias";
                 ECategoriasResult eCat = await _webService.PostAsync<ECategoriasResult>(url);
-                // Throws into the empty catch if the result or its inner list is null, leaving the
+                // Throws into the catch if the result or its inner list is null, leaving the
                 // collection empty.
                 foreach (ECategoriaActivo cat in eCat.ObtenerCategoriasResult.ECategoriaActivos)
                 {
@@ -162,6 +162,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception)
             {
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -188,6 +189,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception)
             {
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -213,6 +215,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception)
             {
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -267,8 +270,7 @@ namespace LorsaLia.Activos.ViewModels
                 eIn.idCategoria = idCategoria;
                 eIn.idUbicacion = idUbicacion;
                 // Requires a Usuario stored under "Usuario" in the application properties; a
-                // missing key or other type throws before the try can catch it... it is inside the
-                // try, so the save is silently abandoned.
+                // missing key or other type throws into the catch, which shows the error alert.
                 eIn.idPerfilEmpresa = ((Usuario)Xamarin.Forms.Application.Current.Properties["Usuario"]).IdPerfilEmpresa;
                 eIn.marca = marca;
                 eIn.modelo = modelo;
@@ -310,6 +312,7 @@ namespace LorsaLia.Activos.ViewModels
             }
             catch (Exception)
             {
+                await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MensajeIngError, MensajesResource.BtnAceptar);
             }
             finally
             {
