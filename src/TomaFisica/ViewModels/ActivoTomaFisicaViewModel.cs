@@ -224,6 +224,7 @@ namespace LorsaLia.TomaFisica.ViewModels
             }
             catch (Exception)
             {
+                await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloError, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
             }
             finally
             {
@@ -264,90 +265,109 @@ namespace LorsaLia.TomaFisica.ViewModels
                 }
                 else
                 {
-                    // Toma los parametros para el modelo EActivoToma, para posteriormente ser ingresados
-                    EActivoToma pActivosToma = new EActivoToma();
-                    pActivosToma.IdTomaFisica = IdTomaFisica; //Id de la toma fisica seleccionada
-                    pActivosToma.IdPerfilActive = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilActive; // Id del perfil de usuario
-                    pActivosToma.IdActivo = placa; // Id del activo encontrado del recorrido que se hizo con la consulta
-                    EActivosTomasFisicas.Clear();
-                    string urlBase = ValoresServicioWeb.urlActivoporCategoria + "InsertarActivoToma"; //Url del WS creado para la aplicacion
-                    var response = await _webService.PostAsync<EActivoToma, EResultActivoToma>(urlBase, pActivosToma);
-
-                    if (response.InsertarActivosTomaResult.State)
+                    try
                     {
-                        await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloInfo, Resources.Mensajes.MensajesResource.IngExitoso, Resources.Mensajes.MensajesResource.BtnAceptar);
+                        // Toma los parametros para el modelo EActivoToma, para posteriormente ser ingresados
+                        EActivoToma pActivosToma = new EActivoToma();
+                        pActivosToma.IdTomaFisica = IdTomaFisica; //Id de la toma fisica seleccionada
+                        pActivosToma.IdPerfilActive = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilActive; // Id del perfil de usuario
+                        pActivosToma.IdActivo = placa; // Id del activo encontrado del recorrido que se hizo con la consulta
+                        EActivosTomasFisicas.Clear();
+                        string urlBase = ValoresServicioWeb.urlActivoporCategoria + "InsertarActivoToma"; //Url del WS creado para la aplicacion
+                        var response = await _webService.PostAsync<EActivoToma, EResultActivoToma>(urlBase, pActivosToma);
+
+                        if (response.InsertarActivosTomaResult.State)
+                        {
+                            await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloInfo, Resources.Mensajes.MensajesResource.IngExitoso, Resources.Mensajes.MensajesResource.BtnAceptar);
+                        }
+                        else
+                        {
+                            await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloError, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
+                        }
+                        ExecuteLoadItems(idTomaFisica);
                     }
-                    else
+                    catch (Exception)
                     {
                         await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloError, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
                     }
-                    ExecuteLoadItems(idTomaFisica);
                 }
             }
         }
 
         async void SelectItemObserv(EActivoporCategoria itemSelect)
         {
-            var Idactivo = itemSelect.IdActivo;
-
-            EActivoTomaObservIng pActivoTomaObservIng = new EActivoTomaObservIng();
-            pActivoTomaObservIng.IdActivo = Idactivo;
-            pActivoTomaObservIng.IdTomaFisica = IdTomaFisica;
-
-
-            string urlBase = ValoresServicioWeb.urlActivoporCategoria + "ConsultaActivoObserv";
-            var responseConsultar = await _webService.PostAsync<EActivoTomaObservIng, EConsultaActivoTomaObsResult>(urlBase, pActivoTomaObservIng);
-
-            //Si encuentra la respectiva observacion de un activo mediante el id del activo y el id de la toma
-            //Luego actualiza, caso contrario inserta una nueva observacion a un activo.
-
-            if (responseConsultar.ConsultarObservacionesResult.State)
+            try
             {
-                string observacion = responseConsultar.ConsultarObservacionesResult.Observacion;
-                string result = await page.DisplayPromptAsync(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjIngresoObserv, "OK", "Cancel", null, -1, null, observacion);
+                var Idactivo = itemSelect.IdActivo;
 
-                EActivoTomaObservIng pActivoTomaObservIngInsert = new EActivoTomaObservIng();
-                pActivoTomaObservIngInsert.IdActivo = Idactivo;
-                pActivoTomaObservIngInsert.observacion = result;
-                pActivoTomaObservIngInsert.IdTomaFisica = IdTomaFisica;
-                EActivosTomasFisicas.Clear();
-                //Actualiza el Activo seleccionado en la aplicacion tabla
-                urlBase = ValoresServicioWeb.urlActivoporCategoria + "ActualizaActivoObserv";
-                var response = await _webService.PostAsync<EActivoTomaObservIng, EConsultaActivoTomaObsResult>(urlBase, pActivoTomaObservIngInsert);
-                if (response.ActualizarObservacionesResult.State)
+                EActivoTomaObservIng pActivoTomaObservIng = new EActivoTomaObservIng();
+                pActivoTomaObservIng.IdActivo = Idactivo;
+                pActivoTomaObservIng.IdTomaFisica = IdTomaFisica;
+
+
+                string urlBase = ValoresServicioWeb.urlActivoporCategoria + "ConsultaActivoObserv";
+                var responseConsultar = await _webService.PostAsync<EActivoTomaObservIng, EConsultaActivoTomaObsResult>(urlBase, pActivoTomaObservIng);
+
+                //Si encuentra la respectiva observacion de un activo mediante el id del activo y el id de la toma
+                //Luego actualiza, caso contrario inserta una nueva observacion a un activo.
+
+                if (responseConsultar.ConsultarObservacionesResult.State)
                 {
-                    await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjActualizaActivoObserv, Resources.Mensajes.MensajesResource.BtnAceptar);
+                    string observacion = responseConsultar.ConsultarObservacionesResult.Observacion;
+                    string result = await page.DisplayPromptAsync(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjIngresoObserv, "OK", "Cancel", null, -1, null, observacion);
+                    // Cancel gives null: the observation is kept as it is.
+                    if (result == null)
+                        return;
+
+                    EActivoTomaObservIng pActivoTomaObservIngInsert = new EActivoTomaObservIng();
+                    pActivoTomaObservIngInsert.IdActivo = Idactivo;
+                    pActivoTomaObservIngInsert.observacion = result;
+                    pActivoTomaObservIngInsert.IdTomaFisica = IdTomaFisica;
+                    EActivosTomasFisicas.Clear();
+                    //Actualiza el Activo seleccionado en la aplicacion tabla
+                    urlBase = ValoresServicioWeb.urlActivoporCategoria + "ActualizaActivoObserv";
+                    var response = await _webService.PostAsync<EActivoTomaObservIng, EConsultaActivoTomaObsResult>(urlBase, pActivoTomaObservIngInsert);
+                    if (response.ActualizarObservacionesResult.State)
+                    {
+                        await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjActualizaActivoObserv, Resources.Mensajes.MensajesResource.BtnAceptar);
+                    }
+                    else
+                    {
+                        await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
+                    }
+                    ExecuteLoadItems(idTomaFisica);
+
+
                 }
                 else
                 {
-                    await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
+                    string ingresadoObservaciones = await page.DisplayPromptAsync(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjIngresoObserv, "OK", "Cancel", null, -1, null, "");
+                    // Cancel gives null: no observation is inserted.
+                    if (ingresadoObservaciones == null)
+                        return;
+                    EActivoTomaObservIng pActivoTomaObservIngInsert = new EActivoTomaObservIng();
+                    pActivoTomaObservIngInsert.IdTomaFisica = IdTomaFisica;
+                    pActivoTomaObservIngInsert.IdPerfilActive = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilActive;
+                    pActivoTomaObservIngInsert.IdActivo = Idactivo;
+                    pActivoTomaObservIngInsert.observacion = ingresadoObservaciones;
+                    EActivosTomasFisicas.Clear();
+                    urlBase = ValoresServicioWeb.urlActivoporCategoria + "InsertaActivoTomaObserv";
+                    var response = await _webService.PostAsync<EActivoTomaObservIng, EConsultaActivoTomaObsResult>(urlBase, pActivoTomaObservIngInsert);
+                    if (response.InsertarObservacionesResult.State)
+                    {
+                        await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjIngExitActivoToma, Resources.Mensajes.MensajesResource.BtnAceptar);
+                    }
+                    else
+                    {
+                        await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
+                    }
+                    ExecuteLoadItems(idTomaFisica);
                 }
-                ExecuteLoadItems(idTomaFisica);
-
-
             }
-            else
+            catch (Exception)
             {
-                string ingresadoObservaciones = await page.DisplayPromptAsync(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjIngresoObserv, "OK", "Cancel", null, -1, null, "");
-                EActivoTomaObservIng pActivoTomaObservIngInsert = new EActivoTomaObservIng();
-                pActivoTomaObservIngInsert.IdTomaFisica = IdTomaFisica;
-                pActivoTomaObservIngInsert.IdPerfilActive = ((Usuario)Application.Current.Properties["Usuario"]).IdPerfilActive;
-                pActivoTomaObservIngInsert.IdActivo = Idactivo;
-                pActivoTomaObservIngInsert.observacion = ingresadoObservaciones;
-                EActivosTomasFisicas.Clear();
-                urlBase = ValoresServicioWeb.urlActivoporCategoria + "InsertaActivoTomaObserv";
-                var response = await _webService.PostAsync<EActivoTomaObservIng, EConsultaActivoTomaObsResult>(urlBase, pActivoTomaObservIngInsert);
-                if (response.InsertarObservacionesResult.State)
-                {
-                    await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MsjIngExitActivoToma, Resources.Mensajes.MensajesResource.BtnAceptar);
-                }
-                else
-                {
-                    await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloMsjFotoSelect, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
-                }
-                ExecuteLoadItems(idTomaFisica);
+                await page.DisplayAlert(Resources.Mensajes.MensajesResource.TituloError, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
             }
-
         }
 
         async void OnItemSelected(EActivoporCategoria itemSelect)

@@ -51,6 +51,7 @@ namespace LorsaLia.TomaFisica.ViewModels
             }
             catch (Exception)
             {
+                await Application.Current.MainPage.DisplayAlert(Resources.Mensajes.MensajesResource.TituloError, Resources.Mensajes.MensajesResource.MensajeIngError, Resources.Mensajes.MensajesResource.BtnAceptar);
             }
             finally
             {
