@@ -38,5 +38,7 @@ public class ReglasTests
         var rechazo = s.Hacer("responder Aceptar", "escribir EntEmail luis.rojas@lorsa.example", "escribir EntPassword inventario7", "tocar btnLogin");
         Assert.Contains("Correo o contraseña incorrectos", rechazo);
         Assert.Contains("== Login", s.Hacer("responder Aceptar"));
+        s.ServicioDisponible(false);
+        Assert.Contains("(404) Not Found", s.Hacer("escribir EntPassword Inventario7", "tocar btnLogin"));
     }
 }

@@ -1,12 +1,14 @@
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using LorsaLia.Enums;
+using LorsaLia.Utilities;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// A fresh service stand-in with its seed data on a free port of 127.0.0.1, and the app started on
-/// the phone stand-in against it, with its own settings folder.
+/// A fresh service stand-in with its seed data (or the seed file given) on a free port of 127.0.0.1,
+/// and the app started on the phone stand-in against it, with its own settings folder.
 /// </summary>
 public sealed class Sesion : IDisposable
 {
@@ -14,13 +16,13 @@ public sealed class Sesion : IDisposable
     public readonly string Base;
     public Telefono Telefono { get; private set; }
 
-    public Sesion()
+    public Sesion(string semilla = null)
     {
         var escucha = new TcpListener(IPAddress.Loopback, 0);
         escucha.Start();
         Base = $"http://127.0.0.1:{((IPEndPoint)escucha.LocalEndpoint).Port}/";
         escucha.Stop();
-        servicio = ServidorWeb.Crear(new[] { "--urls", Base });
+        servicio = ServidorWeb.Crear(new[] { "--urls", Base }, semilla);
         Task.Run(() => servicio.StartAsync()).Wait();
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateTempSubdirectory().FullName);
         Telefono = new Telefono(Base);
@@ -48,6 +50,13 @@ public sealed class Sesion : IDisposable
         Telefono.Dispose();
         Telefono = new Telefono(Base);
     }
+
+    /// <summary>
+    /// Points the app's service addresses back at the service, or at a path it doesn't serve, where
+    /// every call fails.
+    /// </summary>
+    public void ServicioDisponible(bool disponible) =>
+        UrlBaseEnum.UrlBase = ValoresServicioWeb.urlActivoporCategoria = ValoresServicioWeb.URLSWSports = disponible ? Base : Base + "sin-servicio/";
 
     /// <summary>
     /// Asks the service stand-in directly what it now holds.

@@ -68,6 +68,10 @@ public class TrabajosTests
         Assert.Single(Regex.Matches(todos, "Silla ergonómica"));
         Assert.Single(Regex.Matches(todos, "Laptop Dell Latitude 5420"));
         Assert.Contains("Esta función estará disponible próximamente", s.Hacer("tocar Icono_Camara.png 2"));
+        s.Hacer("responder Aceptar");
+        s.ServicioDisponible(false);
+        Assert.Contains("No se pudo completar la operación", s.Hacer("escribir txtsearch hp"));
+        Assert.Contains("No se pudo completar la operación", s.Hacer("responder Aceptar", "escribir txtsearch"));
     }
 
     [Fact]
@@ -102,15 +106,21 @@ public class TrabajosTests
         var limpio = s.Hacer("responder Aceptar", "tocar btn_borrar");
         Assert.Matches("(?m)numeroActivo = $", limpio);
         Assert.Matches("(?m)DescripcionCorta = $", limpio);
+        s.ServicioDisponible(false);
+        Assert.Contains("No se pudo completar la operación", s.Hacer("escribir numeroActivo A-0101", "tocar IconoGuardar.png"));
     }
 
     [Fact]
     public void EdicionActivos_CargaElActivoGuardaLimpiaYMuestraElRechazo()
     {
-        using var s = new Sesion();
+        // A category deleted: the list's ids start at 2.
+        var semilla = Path.GetTempFileName();
+        File.WriteAllText(semilla, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "semilla.json")).Replace("{ \"Id\": 1, \"Nombre\": \"Mobiliario\" }, ", ""));
+        using var s = new Sesion(semilla);
         s.Entrar();
         var formulario = s.Hacer("menu Activos", "tocar Icono_Lapiz.png 3");
         Assert.Contains("DescripcionCorta = Impresora HP LaserJet", formulario);
+        Assert.Contains("pickerCategory: Equipo de cómputo", formulario);
         Assert.Contains("pickerEstado: Regular", formulario);
         Assert.Contains("pickerUbicacion: Bodega", formulario);
         Assert.Contains("DateofBought = 2022-08-03", formulario);
@@ -122,6 +132,8 @@ public class TrabajosTests
         Assert.Matches("(?m)marcaActivo = $", s.Hacer("responder Aceptar", "tocar btn_borrar"));
         ((EdicionActivosViewModel)Shell.Current.CurrentPage.BindingContext).IdActivo = "99";
         Assert.Contains("No se pudo completar la operación", s.Hacer("tocar IconoGuardar.png"));
+        s.ServicioDisponible(false);
+        Assert.Contains("No se pudo completar la operación", s.Hacer("responder Aceptar", "tocar IconoGuardar.png"));
     }
 
     [Fact]
@@ -144,6 +156,10 @@ public class TrabajosTests
         s.Entrar();
         var toma = s.Hacer("menu Toma física", "tocar Mobiliario 2026");
         Assert.Equal("2 0 2", Cifras(toma));
+        s.ServicioDisponible(false);
+        Assert.Contains("No se pudo completar la operación", s.Hacer("escribir txtEtiqueta ET-1004", "tocar Registrar"));
+        s.ServicioDisponible(true);
+        s.Hacer("responder Aceptar", "volver", "tocar Mobiliario 2026");
         Assert.Contains("== InformacionActivos", s.Hacer("tocar Icono_Ver.png 1"));
         s.Hacer("volver");
         Assert.Contains("Ingrese o escanee la etiqueta del activo", s.Hacer("tocar Registrar"));
@@ -167,6 +183,10 @@ public class TrabajosTests
         Assert.Contains("\"Observacion\":\"Teclado cambiado\"", s.Consultar("ConsultaActivoObserv", "{\"IdTomaFisica\":\"1\",\"IdActivo\":1}"));
         Assert.Contains("La observación se registró correctamente", s.Hacer("responder Aceptar", "tocar Icono_Lapiz.png 2", "responder Sin toner"));
         Assert.Contains("\"Observacion\":\"Sin toner\"", s.Consultar("ConsultaActivoObserv", "{\"IdTomaFisica\":\"1\",\"IdActivo\":3}"));
+        s.Hacer("responder Aceptar", "tocar Icono_Lapiz.png 1", "responder Cancel");
+        Assert.Contains("\"Observacion\":\"Teclado cambiado\"", s.Consultar("ConsultaActivoObserv", "{\"IdTomaFisica\":\"1\",\"IdActivo\":1}"));
+        s.ServicioDisponible(false);
+        Assert.Contains("No se pudo completar la operación", s.Hacer("tocar Icono_Lapiz.png 1"));
     }
 
     [Fact]
@@ -179,6 +199,7 @@ public class TrabajosTests
         Assert.Contains("StandardEntry = 87004455", perfil);
         Assert.Contains("Nacimiento = 1992-11-02", perfil);
         Assert.Contains("pickerPais: Panamá  opciones: Costa Rica | Panamá | Nicaragua", perfil);
+        Assert.Equal("Icono_Perfil_Blanco.png", ((LorsaLia.ViewModels.PerfilViewModel)Shell.Current.CurrentPage.BindingContext).ImagenPerfil);
         Assert.Contains("El perfil se actualizó correctamente", s.Hacer("escribir StandardEntry 22223333", "fecha Nacimiento 1990-02-03", "elegir pickerPais Nicaragua", "tocar Guardar"));
         var guardado = s.Consultar("ObtenerPerfil", "{\"IdPerfilUsuario\":2}");
         Assert.Contains("\"Numero\":\"22223333\"", guardado);
@@ -214,6 +235,8 @@ public class TrabajosTests
         s.Entrar();
         Assert.Contains("¿Desea recibir un correo para cambiar su contraseña?", s.Hacer("menu Perfil", "tocar Cambiar contraseña"));
         Assert.Contains("Le enviamos un correo para cambiar su contraseña", s.Hacer("responder Sí"));
+        s.ServicioDisponible(false);
+        Assert.Contains("No se pudo completar la operación", s.Hacer("responder Aceptar", "tocar Cambiar contraseña", "responder Sí"));
     }
 
     [Fact]
