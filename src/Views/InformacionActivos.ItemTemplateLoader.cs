@@ -94,9 +94,7 @@ namespace LorsaLia.Views {
                     // set as plain values rather than bindings. A caption therefore does not
                     // change on a card that already exists, even if the resource culture changes
                     // later.
-                    var bindTemplate_0_Value = global::LorsaLia.Resources.Activos.Activos.NumActiv;
-
-                    refView_1.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_0_Value);
+                    refView_1.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumActiv);
                     // "15" is parsed through the converter with the invariant culture. The number
                     // reads the same on every device locale. Each label creates its own converter
                     // instance.
@@ -137,9 +135,7 @@ namespace LorsaLia.Views {
                     refView_3.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
                     // The caption is taken from the NumEtiqueta resource key, which is bound to
                     // the NumEtiqueta property next to it.
-                    var bindTemplate_1_Value = global::LorsaLia.Resources.Activos.Activos.NumEtiqueta;
-
-                    refView_3.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_1_Value);
+                    refView_3.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumEtiqueta);
                     refView_3.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_3.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -170,9 +166,7 @@ namespace LorsaLia.Views {
                     // The caption resource key is DescCorta, while the bound property is
                     // DescripcionCorta. The two names differ, and the row index is what pairs
                     // them.
-                    var bindTemplate_2_Value = global::LorsaLia.Resources.Activos.Activos.DescCorta;
-
-                    refView_5.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_2_Value);
+                    refView_5.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescCorta);
                     refView_5.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_5.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -201,9 +195,7 @@ namespace LorsaLia.Views {
                     refView_7.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_7.SetValue(global::Xamarin.Forms.Grid.RowProperty, 3);
                     // The caption Categoria pairs with the NombreCategoria value in row 3.
-                    var bindTemplate_3_Value = global::LorsaLia.Resources.Activos.Activos.Categoria;
-
-                    refView_7.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_3_Value);
+                    refView_7.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Categoria);
                     refView_7.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_7.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -232,9 +224,7 @@ namespace LorsaLia.Views {
                     refView_9.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_9.SetValue(global::Xamarin.Forms.Grid.RowProperty, 4);
                     // The caption DescCateg pairs with DescripcionCategoria in row 4.
-                    var bindTemplate_4_Value = global::LorsaLia.Resources.Activos.Activos.DescCateg;
-
-                    refView_9.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_4_Value);
+                    refView_9.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescCateg);
                     refView_9.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_9.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -263,9 +253,7 @@ namespace LorsaLia.Views {
                     refView_11.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_11.SetValue(global::Xamarin.Forms.Grid.RowProperty, 5);
                     // The caption Estado pairs with NombreEstado in row 5.
-                    var bindTemplate_5_Value = global::LorsaLia.Resources.Activos.Activos.Estado;
-
-                    refView_11.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_5_Value);
+                    refView_11.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Estado);
                     refView_11.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_11.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -294,9 +282,7 @@ namespace LorsaLia.Views {
                     refView_13.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_13.SetValue(global::Xamarin.Forms.Grid.RowProperty, 6);
                     // The caption DescEstado pairs with DescripcionEstado in row 6.
-                    var bindTemplate_6_Value = global::LorsaLia.Resources.Activos.Activos.DescEstado;
-
-                    refView_13.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_6_Value);
+                    refView_13.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescEstado);
                     refView_13.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_13.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -324,9 +310,7 @@ namespace LorsaLia.Views {
                     refView_15.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_15.SetValue(global::Xamarin.Forms.Grid.RowProperty, 7);
                     // The caption Ubicacion pairs with NombreUbicacion in row 7.
-                    var bindTemplate_7_Value = global::LorsaLia.Resources.Activos.Activos.Ubicacion;
-
-                    refView_15.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_7_Value);
+                    refView_15.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Ubicacion);
                     refView_15.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_15.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -355,9 +339,7 @@ namespace LorsaLia.Views {
                     refView_17.SetValue(global::Xamarin.Forms.Grid.RowProperty, 8);
                     // The caption Marca pairs with the Marca property in row 8. Here the resource
                     // key and the property share a name.
-                    var bindTemplate_8_Value = global::LorsaLia.Resources.Activos.Activos.Marca;
-
-                    refView_17.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_8_Value);
+                    refView_17.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Marca);
                     refView_17.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_17.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -385,9 +367,7 @@ namespace LorsaLia.Views {
                     refView_19.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_19.SetValue(global::Xamarin.Forms.Grid.RowProperty, 9);
                     // The caption Modelo pairs with the Modelo property in row 9.
-                    var bindTemplate_9_Value = global::LorsaLia.Resources.Activos.Activos.Modelo;
-
-                    refView_19.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_9_Value);
+                    refView_19.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Modelo);
                     refView_19.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_19.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -415,9 +395,7 @@ namespace LorsaLia.Views {
                     refView_21.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_21.SetValue(global::Xamarin.Forms.Grid.RowProperty, 10);
                     // The caption NumSerie pairs with the Serie property in row 10.
-                    var bindTemplate_10_Value = global::LorsaLia.Resources.Activos.Activos.NumSerie;
-
-                    refView_21.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_10_Value);
+                    refView_21.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumSerie);
                     refView_21.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_21.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -446,9 +424,7 @@ namespace LorsaLia.Views {
                     refView_23.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_23.SetValue(global::Xamarin.Forms.Grid.RowProperty, 11);
                     // The caption Costo pairs with CostoActivo in row 11.
-                    var bindTemplate_11_Value = global::LorsaLia.Resources.Activos.Activos.Costo;
-
-                    refView_23.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_11_Value);
+                    refView_23.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Costo);
                     refView_23.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_23.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -480,9 +456,7 @@ namespace LorsaLia.Views {
                     refView_25.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
                     refView_25.SetValue(global::Xamarin.Forms.Grid.RowProperty, 12);
                     // The caption NumFact pairs with NumeroFactura in row 12.
-                    var bindTemplate_12_Value = global::LorsaLia.Resources.Activos.Activos.NumFact;
-
-                    refView_25.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_12_Value);
+                    refView_25.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumFact);
                     refView_25.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_25.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
@@ -511,9 +485,7 @@ namespace LorsaLia.Views {
                     refView_27.SetValue(global::Xamarin.Forms.Grid.RowProperty, 13);
                     // The caption resource key FechaCompra has the same name as the bound property
                     // in row 13.
-                    var bindTemplate_13_Value = global::LorsaLia.Resources.Activos.Activos.FechaCompra;
-
-                    refView_27.SetValue(global::Xamarin.Forms.Label.TextProperty, bindTemplate_13_Value);
+                    refView_27.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.FechaCompra);
                     refView_27.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     refView_27.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
