@@ -10,112 +10,112 @@ namespace LorsaLia.Views {
             /// cast to that type.
             /// </summary>
             internal object LoadDataTemplate() {
-                var parentView_12 = new global::Xamarin.Forms.StackLayout();
+                var tarjeta = new global::Xamarin.Forms.StackLayout();
                 // Gives each card its own name scope so named elements in one instance never clash
                 // with those in another. This call has to happen before children are added, so
                 // that anything registered under the root lands in this scope.
-                global::Xamarin.Forms.Internals.NameScope.SetNameScope(parentView_12, new global::Xamarin.Forms.Internals.NameScope());
+                global::Xamarin.Forms.Internals.NameScope.SetNameScope(tarjeta, new global::Xamarin.Forms.Internals.NameScope());
                 // A uniform padding of 20 puts 20 units between the card's edge and the white grid
                 // on each side. The grid's usable width is therefore the card width minus 40.
-                parentView_12.Padding = new global::Xamarin.Forms.Thickness(20);
-                var parentView_13 = new global::Xamarin.Forms.Grid();
+                tarjeta.Padding = new global::Xamarin.Forms.Thickness(20);
+                var cuadricula = new global::Xamarin.Forms.Grid();
                 // The white background belongs to the grid, not to the outer StackLayout. Only the
                 // area inside the 20-unit padding is painted white.
-                parentView_13.BackgroundColor = global::Xamarin.Forms.Color.White;
+                cuadricula.BackgroundColor = global::Xamarin.Forms.Color.White;
                 // There is no ColumnSpacing, so columns use the default. RowSpacing of 2 between
                 // 14 rows adds 13 gaps, which is 26 units of vertical space taken before the rows
                 // share what is left.
-                parentView_13.RowSpacing = 2;
+                cuadricula.RowSpacing = 2;
                 // There are fourteen rows, indexed 0 to 13, one per caption/value pair. Every row
                 // is Star, so rows get equal shares of the remaining height, whatever their text
                 // length. To add a field, add a row here and give its two labels the next free
                 // Grid.Row index.
-                var siblingView_2 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_2.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_2);
-                var siblingView_3 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_3.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_3);
-                var siblingView_4 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_4.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_4);
-                var siblingView_5 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_5.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_5);
-                var siblingView_6 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_6.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_6);
-                var siblingView_7 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_7.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_7);
-                var siblingView_8 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_8.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_8);
-                var siblingView_9 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_9.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_9);
-                var siblingView_10 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_10.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_10);
-                var siblingView_11 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_11.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_11);
-                var siblingView_12 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_12.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_12);
-                var siblingView_13 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_13.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_13);
-                var siblingView_14 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_14.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_14);
-                var siblingView_15 = new global::Xamarin.Forms.RowDefinition();
-                siblingView_15.Height = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.RowDefinitions.Add(siblingView_15);
+                var filaNumActivo = new global::Xamarin.Forms.RowDefinition();
+                filaNumActivo.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaNumActivo);
+                var filaNumEtiqueta = new global::Xamarin.Forms.RowDefinition();
+                filaNumEtiqueta.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaNumEtiqueta);
+                var filaDescripcionCorta = new global::Xamarin.Forms.RowDefinition();
+                filaDescripcionCorta.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaDescripcionCorta);
+                var filaNombreCategoria = new global::Xamarin.Forms.RowDefinition();
+                filaNombreCategoria.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaNombreCategoria);
+                var filaDescripcionCategoria = new global::Xamarin.Forms.RowDefinition();
+                filaDescripcionCategoria.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaDescripcionCategoria);
+                var filaNombreEstado = new global::Xamarin.Forms.RowDefinition();
+                filaNombreEstado.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaNombreEstado);
+                var filaDescripcionEstado = new global::Xamarin.Forms.RowDefinition();
+                filaDescripcionEstado.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaDescripcionEstado);
+                var filaNombreUbicacion = new global::Xamarin.Forms.RowDefinition();
+                filaNombreUbicacion.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaNombreUbicacion);
+                var filaMarca = new global::Xamarin.Forms.RowDefinition();
+                filaMarca.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaMarca);
+                var filaModelo = new global::Xamarin.Forms.RowDefinition();
+                filaModelo.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaModelo);
+                var filaSerie = new global::Xamarin.Forms.RowDefinition();
+                filaSerie.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaSerie);
+                var filaCostoActivo = new global::Xamarin.Forms.RowDefinition();
+                filaCostoActivo.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaCostoActivo);
+                var filaNumeroFactura = new global::Xamarin.Forms.RowDefinition();
+                filaNumeroFactura.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaNumeroFactura);
+                var filaFechaCompra = new global::Xamarin.Forms.RowDefinition();
+                filaFechaCompra.Height = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.RowDefinitions.Add(filaFechaCompra);
                 // There are two Star columns of equal weight, so the caption and value columns
                 // each get half the grid width. Column 0 always holds the bold caption and column
                 // 1 always holds the bound value.
-                var siblingView_16 = new global::Xamarin.Forms.ColumnDefinition();
-                siblingView_16.Width = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.ColumnDefinitions.Add(siblingView_16);
-                var siblingView_17 = new global::Xamarin.Forms.ColumnDefinition();
-                siblingView_17.Width = global::Xamarin.Forms.GridLength.Star;
-                parentView_13.ColumnDefinitions.Add(siblingView_17);
+                var columnaTitulo = new global::Xamarin.Forms.ColumnDefinition();
+                columnaTitulo.Width = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.ColumnDefinitions.Add(columnaTitulo);
+                var columnaValor = new global::Xamarin.Forms.ColumnDefinition();
+                columnaValor.Width = global::Xamarin.Forms.GridLength.Star;
+                cuadricula.ColumnDefinitions.Add(columnaValor);
                 // Each field is a pair of labels. The caption sits in column 0 and the value in
                 // column 1 of the same row. The Grid.Row and Grid.Column attached values decide
                 // where a label appears. The order of Children.Add only decides drawing order, not
                 // position.
-                global::Xamarin.Forms.Label refView_1;
+                global::Xamarin.Forms.Label tituloNumActivo;
                 {
-                    refView_1 = new global::Xamarin.Forms.Label();
-                    refView_1.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_1.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
+                    tituloNumActivo = new global::Xamarin.Forms.Label();
+                    tituloNumActivo.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloNumActivo.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
                     // Captions are read from the resource class once, while the card is built, and
                     // set as plain values rather than bindings. A caption therefore does not
                     // change on a card that already exists, even if the resource culture changes
                     // later.
-                    refView_1.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumActiv);
+                    tituloNumActivo.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumActiv);
                     // "15" is parsed through the converter with the invariant culture. The number
                     // reads the same on every device locale. Each label creates its own converter
                     // instance.
-                    refView_1.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloNumActivo.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                     // Only caption labels get Bold. Value labels keep the default attributes,
                     // which is how the two columns are told apart.
-                    refView_1.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloNumActivo.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_1);
-                global::Xamarin.Forms.Label refView_2;
+                cuadricula.Children.Add(tituloNumActivo);
+                global::Xamarin.Forms.Label valorNumActivo;
                 {
-                    refView_2 = new global::Xamarin.Forms.Label();
-                    refView_2.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_2.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
+                    valorNumActivo = new global::Xamarin.Forms.Label();
+                    valorNumActivo.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorNumActivo.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
                     // This TypedBinding has three parts. The getter returns the property value
                     // paired with true, meaning the value always counts as resolved, including
                     // when it is null. The setter would write back only under a two-way mode. The
                     // handler list subscribes to PropertyChanged on the bound object for the name
                     // "NumActivo". That string must match the property name the model raises, or
                     // the label keeps showing its first value.
-                    refView_2.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorNumActivo.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.NumActivo, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.NumActivo = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -125,29 +125,29 @@ namespace LorsaLia.Views {
                     ));
                     // The value labels set only the font size. Text colour and alignment come from
                     // Label defaults.
-                    refView_2.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorNumActivo.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_2);
-                global::Xamarin.Forms.Label refView_3;
+                cuadricula.Children.Add(valorNumActivo);
+                global::Xamarin.Forms.Label tituloNumEtiqueta;
                 {
-                    refView_3 = new global::Xamarin.Forms.Label();
-                    refView_3.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_3.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
+                    tituloNumEtiqueta = new global::Xamarin.Forms.Label();
+                    tituloNumEtiqueta.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloNumEtiqueta.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
                     // The caption is taken from the NumEtiqueta resource key, which is bound to
                     // the NumEtiqueta property next to it.
-                    refView_3.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumEtiqueta);
-                    refView_3.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_3.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloNumEtiqueta.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumEtiqueta);
+                    tituloNumEtiqueta.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloNumEtiqueta.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_3);
-                global::Xamarin.Forms.Label refView_4;
+                cuadricula.Children.Add(tituloNumEtiqueta);
+                global::Xamarin.Forms.Label valorNumEtiqueta;
                 {
-                    refView_4 = new global::Xamarin.Forms.Label();
-                    refView_4.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_4.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
+                    valorNumEtiqueta = new global::Xamarin.Forms.Label();
+                    valorNumEtiqueta.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorNumEtiqueta.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
                     // This is bound to NumEtiqueta with the same single-level path. Only a change
                     // notification from the bound object for that exact name refreshes it.
-                    refView_4.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorNumEtiqueta.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.NumEtiqueta, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.NumEtiqueta = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -155,30 +155,30 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "NumEtiqueta"),
                         }
                     ));
-                    refView_4.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorNumEtiqueta.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_4);
-                global::Xamarin.Forms.Label refView_5;
+                cuadricula.Children.Add(valorNumEtiqueta);
+                global::Xamarin.Forms.Label tituloDescripcionCorta;
                 {
-                    refView_5 = new global::Xamarin.Forms.Label();
-                    refView_5.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_5.SetValue(global::Xamarin.Forms.Grid.RowProperty, 2);
+                    tituloDescripcionCorta = new global::Xamarin.Forms.Label();
+                    tituloDescripcionCorta.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloDescripcionCorta.SetValue(global::Xamarin.Forms.Grid.RowProperty, 2);
                     // The caption resource key is DescCorta, while the bound property is
                     // DescripcionCorta. The two names differ, and the row index is what pairs
                     // them.
-                    refView_5.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescCorta);
-                    refView_5.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_5.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloDescripcionCorta.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescCorta);
+                    tituloDescripcionCorta.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloDescripcionCorta.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_5);
-                global::Xamarin.Forms.Label refView_6;
+                cuadricula.Children.Add(tituloDescripcionCorta);
+                global::Xamarin.Forms.Label valorDescripcionCorta;
                 {
-                    refView_6 = new global::Xamarin.Forms.Label();
-                    refView_6.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_6.SetValue(global::Xamarin.Forms.Grid.RowProperty, 2);
+                    valorDescripcionCorta = new global::Xamarin.Forms.Label();
+                    valorDescripcionCorta.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorDescripcionCorta.SetValue(global::Xamarin.Forms.Grid.RowProperty, 2);
                     // This tracks "DescripcionCorta". Renaming the model property requires
                     // changing the getter, the setter and this string together.
-                    refView_6.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorDescripcionCorta.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.DescripcionCorta, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.DescripcionCorta = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -186,28 +186,28 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "DescripcionCorta"),
                         }
                     ));
-                    refView_6.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorDescripcionCorta.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_6);
-                global::Xamarin.Forms.Label refView_7;
+                cuadricula.Children.Add(valorDescripcionCorta);
+                global::Xamarin.Forms.Label tituloNombreCategoria;
                 {
-                    refView_7 = new global::Xamarin.Forms.Label();
-                    refView_7.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_7.SetValue(global::Xamarin.Forms.Grid.RowProperty, 3);
+                    tituloNombreCategoria = new global::Xamarin.Forms.Label();
+                    tituloNombreCategoria.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloNombreCategoria.SetValue(global::Xamarin.Forms.Grid.RowProperty, 3);
                     // The caption Categoria pairs with the NombreCategoria value in row 3.
-                    refView_7.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Categoria);
-                    refView_7.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_7.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloNombreCategoria.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Categoria);
+                    tituloNombreCategoria.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloNombreCategoria.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_7);
-                global::Xamarin.Forms.Label refView_8;
+                cuadricula.Children.Add(tituloNombreCategoria);
+                global::Xamarin.Forms.Label valorNombreCategoria;
                 {
-                    refView_8 = new global::Xamarin.Forms.Label();
-                    refView_8.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_8.SetValue(global::Xamarin.Forms.Grid.RowProperty, 3);
+                    valorNombreCategoria = new global::Xamarin.Forms.Label();
+                    valorNombreCategoria.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorNombreCategoria.SetValue(global::Xamarin.Forms.Grid.RowProperty, 3);
                     // This binds NombreCategoria as a string. A null value leaves the label empty,
                     // because the getter still reports success.
-                    refView_8.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorNombreCategoria.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.NombreCategoria, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.NombreCategoria = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -215,28 +215,28 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "NombreCategoria"),
                         }
                     ));
-                    refView_8.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorNombreCategoria.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_8);
-                global::Xamarin.Forms.Label refView_9;
+                cuadricula.Children.Add(valorNombreCategoria);
+                global::Xamarin.Forms.Label tituloDescripcionCategoria;
                 {
-                    refView_9 = new global::Xamarin.Forms.Label();
-                    refView_9.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_9.SetValue(global::Xamarin.Forms.Grid.RowProperty, 4);
+                    tituloDescripcionCategoria = new global::Xamarin.Forms.Label();
+                    tituloDescripcionCategoria.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloDescripcionCategoria.SetValue(global::Xamarin.Forms.Grid.RowProperty, 4);
                     // The caption DescCateg pairs with DescripcionCategoria in row 4.
-                    refView_9.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescCateg);
-                    refView_9.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_9.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloDescripcionCategoria.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescCateg);
+                    tituloDescripcionCategoria.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloDescripcionCategoria.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_9);
-                global::Xamarin.Forms.Label refView_10;
+                cuadricula.Children.Add(tituloDescripcionCategoria);
+                global::Xamarin.Forms.Label valorDescripcionCategoria;
                 {
-                    refView_10 = new global::Xamarin.Forms.Label();
-                    refView_10.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_10.SetValue(global::Xamarin.Forms.Grid.RowProperty, 4);
+                    valorDescripcionCategoria = new global::Xamarin.Forms.Label();
+                    valorDescripcionCategoria.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorDescripcionCategoria.SetValue(global::Xamarin.Forms.Grid.RowProperty, 4);
                     // This listens for "DescripcionCategoria" on the bound object only. Rows 3 and
                     // 4 react to separate property names.
-                    refView_10.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorDescripcionCategoria.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.DescripcionCategoria, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.DescripcionCategoria = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -244,28 +244,28 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "DescripcionCategoria"),
                         }
                     ));
-                    refView_10.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorDescripcionCategoria.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_10);
-                global::Xamarin.Forms.Label refView_11;
+                cuadricula.Children.Add(valorDescripcionCategoria);
+                global::Xamarin.Forms.Label tituloNombreEstado;
                 {
-                    refView_11 = new global::Xamarin.Forms.Label();
-                    refView_11.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_11.SetValue(global::Xamarin.Forms.Grid.RowProperty, 5);
+                    tituloNombreEstado = new global::Xamarin.Forms.Label();
+                    tituloNombreEstado.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloNombreEstado.SetValue(global::Xamarin.Forms.Grid.RowProperty, 5);
                     // The caption Estado pairs with NombreEstado in row 5.
-                    refView_11.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Estado);
-                    refView_11.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_11.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloNombreEstado.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Estado);
+                    tituloNombreEstado.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloNombreEstado.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_11);
-                global::Xamarin.Forms.Label refView_12;
+                cuadricula.Children.Add(tituloNombreEstado);
+                global::Xamarin.Forms.Label valorNombreEstado;
                 {
-                    refView_12 = new global::Xamarin.Forms.Label();
-                    refView_12.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_12.SetValue(global::Xamarin.Forms.Grid.RowProperty, 5);
+                    valorNombreEstado = new global::Xamarin.Forms.Label();
+                    valorNombreEstado.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorNombreEstado.SetValue(global::Xamarin.Forms.Grid.RowProperty, 5);
                     // This binds NombreEstado. The handler name must equal the name raised in
                     // PropertyChanged.
-                    refView_12.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorNombreEstado.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.NombreEstado, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.NombreEstado = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -273,27 +273,27 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "NombreEstado"),
                         }
                     ));
-                    refView_12.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorNombreEstado.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_12);
-                global::Xamarin.Forms.Label refView_13;
+                cuadricula.Children.Add(valorNombreEstado);
+                global::Xamarin.Forms.Label tituloDescripcionEstado;
                 {
-                    refView_13 = new global::Xamarin.Forms.Label();
-                    refView_13.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_13.SetValue(global::Xamarin.Forms.Grid.RowProperty, 6);
+                    tituloDescripcionEstado = new global::Xamarin.Forms.Label();
+                    tituloDescripcionEstado.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloDescripcionEstado.SetValue(global::Xamarin.Forms.Grid.RowProperty, 6);
                     // The caption DescEstado pairs with DescripcionEstado in row 6.
-                    refView_13.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescEstado);
-                    refView_13.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_13.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloDescripcionEstado.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.DescEstado);
+                    tituloDescripcionEstado.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloDescripcionEstado.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_13);
-                global::Xamarin.Forms.Label refView_14;
+                cuadricula.Children.Add(tituloDescripcionEstado);
+                global::Xamarin.Forms.Label valorDescripcionEstado;
                 {
-                    refView_14 = new global::Xamarin.Forms.Label();
-                    refView_14.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_14.SetValue(global::Xamarin.Forms.Grid.RowProperty, 6);
+                    valorDescripcionEstado = new global::Xamarin.Forms.Label();
+                    valorDescripcionEstado.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorDescripcionEstado.SetValue(global::Xamarin.Forms.Grid.RowProperty, 6);
                     // This binds DescripcionEstado, the value column of row 6.
-                    refView_14.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorDescripcionEstado.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.DescripcionEstado, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.DescripcionEstado = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -301,27 +301,27 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "DescripcionEstado"),
                         }
                     ));
-                    refView_14.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorDescripcionEstado.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_14);
-                global::Xamarin.Forms.Label refView_15;
+                cuadricula.Children.Add(valorDescripcionEstado);
+                global::Xamarin.Forms.Label tituloNombreUbicacion;
                 {
-                    refView_15 = new global::Xamarin.Forms.Label();
-                    refView_15.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_15.SetValue(global::Xamarin.Forms.Grid.RowProperty, 7);
+                    tituloNombreUbicacion = new global::Xamarin.Forms.Label();
+                    tituloNombreUbicacion.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloNombreUbicacion.SetValue(global::Xamarin.Forms.Grid.RowProperty, 7);
                     // The caption Ubicacion pairs with NombreUbicacion in row 7.
-                    refView_15.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Ubicacion);
-                    refView_15.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_15.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloNombreUbicacion.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Ubicacion);
+                    tituloNombreUbicacion.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloNombreUbicacion.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_15);
-                global::Xamarin.Forms.Label refView_16;
+                cuadricula.Children.Add(tituloNombreUbicacion);
+                global::Xamarin.Forms.Label valorNombreUbicacion;
                 {
-                    refView_16 = new global::Xamarin.Forms.Label();
-                    refView_16.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_16.SetValue(global::Xamarin.Forms.Grid.RowProperty, 7);
+                    valorNombreUbicacion = new global::Xamarin.Forms.Label();
+                    valorNombreUbicacion.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorNombreUbicacion.SetValue(global::Xamarin.Forms.Grid.RowProperty, 7);
                     // This binds NombreUbicacion, the value column of row 7.
-                    refView_16.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorNombreUbicacion.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.NombreUbicacion, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.NombreUbicacion = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -329,28 +329,28 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "NombreUbicacion"),
                         }
                     ));
-                    refView_16.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorNombreUbicacion.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_16);
-                global::Xamarin.Forms.Label refView_17;
+                cuadricula.Children.Add(valorNombreUbicacion);
+                global::Xamarin.Forms.Label tituloMarca;
                 {
-                    refView_17 = new global::Xamarin.Forms.Label();
-                    refView_17.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_17.SetValue(global::Xamarin.Forms.Grid.RowProperty, 8);
+                    tituloMarca = new global::Xamarin.Forms.Label();
+                    tituloMarca.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloMarca.SetValue(global::Xamarin.Forms.Grid.RowProperty, 8);
                     // The caption Marca pairs with the Marca property in row 8. Here the resource
                     // key and the property share a name.
-                    refView_17.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Marca);
-                    refView_17.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_17.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloMarca.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Marca);
+                    tituloMarca.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloMarca.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_17);
-                global::Xamarin.Forms.Label refView_18;
+                cuadricula.Children.Add(tituloMarca);
+                global::Xamarin.Forms.Label valorMarca;
                 {
-                    refView_18 = new global::Xamarin.Forms.Label();
-                    refView_18.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_18.SetValue(global::Xamarin.Forms.Grid.RowProperty, 8);
+                    valorMarca = new global::Xamarin.Forms.Label();
+                    valorMarca.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorMarca.SetValue(global::Xamarin.Forms.Grid.RowProperty, 8);
                     // This binds Marca. A null string shows as an empty value cell.
-                    refView_18.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorMarca.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.Marca, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.Marca = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -358,27 +358,27 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "Marca"),
                         }
                     ));
-                    refView_18.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorMarca.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_18);
-                global::Xamarin.Forms.Label refView_19;
+                cuadricula.Children.Add(valorMarca);
+                global::Xamarin.Forms.Label tituloModelo;
                 {
-                    refView_19 = new global::Xamarin.Forms.Label();
-                    refView_19.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_19.SetValue(global::Xamarin.Forms.Grid.RowProperty, 9);
+                    tituloModelo = new global::Xamarin.Forms.Label();
+                    tituloModelo.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloModelo.SetValue(global::Xamarin.Forms.Grid.RowProperty, 9);
                     // The caption Modelo pairs with the Modelo property in row 9.
-                    refView_19.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Modelo);
-                    refView_19.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_19.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloModelo.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Modelo);
+                    tituloModelo.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloModelo.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_19);
-                global::Xamarin.Forms.Label refView_20;
+                cuadricula.Children.Add(tituloModelo);
+                global::Xamarin.Forms.Label valorModelo;
                 {
-                    refView_20 = new global::Xamarin.Forms.Label();
-                    refView_20.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_20.SetValue(global::Xamarin.Forms.Grid.RowProperty, 9);
+                    valorModelo = new global::Xamarin.Forms.Label();
+                    valorModelo.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorModelo.SetValue(global::Xamarin.Forms.Grid.RowProperty, 9);
                     // This binds Modelo, the value column of row 9.
-                    refView_20.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorModelo.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.Modelo, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.Modelo = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -386,28 +386,28 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "Modelo"),
                         }
                     ));
-                    refView_20.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorModelo.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_20);
-                global::Xamarin.Forms.Label refView_21;
+                cuadricula.Children.Add(valorModelo);
+                global::Xamarin.Forms.Label tituloSerie;
                 {
-                    refView_21 = new global::Xamarin.Forms.Label();
-                    refView_21.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_21.SetValue(global::Xamarin.Forms.Grid.RowProperty, 10);
+                    tituloSerie = new global::Xamarin.Forms.Label();
+                    tituloSerie.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloSerie.SetValue(global::Xamarin.Forms.Grid.RowProperty, 10);
                     // The caption NumSerie pairs with the Serie property in row 10.
-                    refView_21.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumSerie);
-                    refView_21.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_21.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloSerie.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumSerie);
+                    tituloSerie.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloSerie.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_21);
-                global::Xamarin.Forms.Label refView_22;
+                cuadricula.Children.Add(tituloSerie);
+                global::Xamarin.Forms.Label valorSerie;
                 {
-                    refView_22 = new global::Xamarin.Forms.Label();
-                    refView_22.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_22.SetValue(global::Xamarin.Forms.Grid.RowProperty, 10);
+                    valorSerie = new global::Xamarin.Forms.Label();
+                    valorSerie.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorSerie.SetValue(global::Xamarin.Forms.Grid.RowProperty, 10);
                     // This tracks "Serie", not "NumSerie". The handler string follows the
                     // property, not the caption key.
-                    refView_22.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorSerie.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.Serie, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.Serie = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -415,31 +415,31 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "Serie"),
                         }
                     ));
-                    refView_22.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorSerie.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_22);
-                global::Xamarin.Forms.Label refView_23;
+                cuadricula.Children.Add(valorSerie);
+                global::Xamarin.Forms.Label tituloCostoActivo;
                 {
-                    refView_23 = new global::Xamarin.Forms.Label();
-                    refView_23.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_23.SetValue(global::Xamarin.Forms.Grid.RowProperty, 11);
+                    tituloCostoActivo = new global::Xamarin.Forms.Label();
+                    tituloCostoActivo.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloCostoActivo.SetValue(global::Xamarin.Forms.Grid.RowProperty, 11);
                     // The caption Costo pairs with CostoActivo in row 11.
-                    refView_23.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Costo);
-                    refView_23.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_23.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloCostoActivo.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.Costo);
+                    tituloCostoActivo.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloCostoActivo.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_23);
-                global::Xamarin.Forms.Label refView_24;
+                cuadricula.Children.Add(tituloCostoActivo);
+                global::Xamarin.Forms.Label valorCostoActivo;
                 {
-                    refView_24 = new global::Xamarin.Forms.Label();
-                    refView_24.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_24.SetValue(global::Xamarin.Forms.Grid.RowProperty, 11);
+                    valorCostoActivo = new global::Xamarin.Forms.Label();
+                    valorCostoActivo.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorCostoActivo.SetValue(global::Xamarin.Forms.Grid.RowProperty, 11);
                     // The source type here is double, while Label.Text is a string. The binding
                     // converts the number to text with no StringFormat set, so no currency symbol
                     // or fixed decimals are added. For example, 1500.5 shows with one decimal, not
                     // as 1,500.50. Because the value is a double, it is never null, and 0 is shown
                     // rather than an empty cell.
-                    refView_24.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, double>(
+                    valorCostoActivo.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, double>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.CostoActivo, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, double value) => activos.CostoActivo = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -447,27 +447,27 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "CostoActivo"),
                         }
                     ));
-                    refView_24.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorCostoActivo.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_24);
-                global::Xamarin.Forms.Label refView_25;
+                cuadricula.Children.Add(valorCostoActivo);
+                global::Xamarin.Forms.Label tituloNumeroFactura;
                 {
-                    refView_25 = new global::Xamarin.Forms.Label();
-                    refView_25.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_25.SetValue(global::Xamarin.Forms.Grid.RowProperty, 12);
+                    tituloNumeroFactura = new global::Xamarin.Forms.Label();
+                    tituloNumeroFactura.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloNumeroFactura.SetValue(global::Xamarin.Forms.Grid.RowProperty, 12);
                     // The caption NumFact pairs with NumeroFactura in row 12.
-                    refView_25.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumFact);
-                    refView_25.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_25.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloNumeroFactura.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.NumFact);
+                    tituloNumeroFactura.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloNumeroFactura.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_25);
-                global::Xamarin.Forms.Label refView_26;
+                cuadricula.Children.Add(tituloNumeroFactura);
+                global::Xamarin.Forms.Label valorNumeroFactura;
                 {
-                    refView_26 = new global::Xamarin.Forms.Label();
-                    refView_26.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_26.SetValue(global::Xamarin.Forms.Grid.RowProperty, 12);
+                    valorNumeroFactura = new global::Xamarin.Forms.Label();
+                    valorNumeroFactura.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorNumeroFactura.SetValue(global::Xamarin.Forms.Grid.RowProperty, 12);
                     // This binds NumeroFactura, the value column of row 12.
-                    refView_26.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
+                    valorNumeroFactura.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, string>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.NumeroFactura, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, string value) => activos.NumeroFactura = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -475,30 +475,30 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "NumeroFactura"),
                         }
                     ));
-                    refView_26.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorNumeroFactura.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_26);
-                global::Xamarin.Forms.Label refView_27;
+                cuadricula.Children.Add(valorNumeroFactura);
+                global::Xamarin.Forms.Label tituloFechaCompra;
                 {
-                    refView_27 = new global::Xamarin.Forms.Label();
-                    refView_27.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
-                    refView_27.SetValue(global::Xamarin.Forms.Grid.RowProperty, 13);
+                    tituloFechaCompra = new global::Xamarin.Forms.Label();
+                    tituloFechaCompra.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 0);
+                    tituloFechaCompra.SetValue(global::Xamarin.Forms.Grid.RowProperty, 13);
                     // The caption resource key FechaCompra has the same name as the bound property
                     // in row 13.
-                    refView_27.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.FechaCompra);
-                    refView_27.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
-                    refView_27.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
+                    tituloFechaCompra.SetValue(global::Xamarin.Forms.Label.TextProperty, global::LorsaLia.Resources.Activos.Activos.FechaCompra);
+                    tituloFechaCompra.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    tituloFechaCompra.SetValue(global::Xamarin.Forms.Label.FontAttributesProperty, new global::Xamarin.Forms.FontAttributesConverter().ConvertFromInvariantString("Bold"));
                 }
-                parentView_13.Children.Add(refView_27);
-                global::Xamarin.Forms.Label refView_28;
+                cuadricula.Children.Add(tituloFechaCompra);
+                global::Xamarin.Forms.Label valorFechaCompra;
                 {
-                    refView_28 = new global::Xamarin.Forms.Label();
-                    refView_28.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
-                    refView_28.SetValue(global::Xamarin.Forms.Grid.RowProperty, 13);
+                    valorFechaCompra = new global::Xamarin.Forms.Label();
+                    valorFechaCompra.SetValue(global::Xamarin.Forms.Grid.ColumnProperty, 1);
+                    valorFechaCompra.SetValue(global::Xamarin.Forms.Grid.RowProperty, 13);
                     // The source type is DateTime, and Text has no StringFormat, so the converted
                     // text carries the time part along with the date. DateTime is a value type, so
                     // an unset date shows as DateTime's default value rather than an empty cell.
-                    refView_28.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, global::System.DateTime>(
+                    valorFechaCompra.SetBinding(global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Internals.TypedBinding<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, global::System.DateTime>(
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => (activos.FechaCompra, true),
                         (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos, global::System.DateTime value) => activos.FechaCompra = value,
                         new global::System.Tuple<global::System.Func<global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID, object>, string>[] {
@@ -506,15 +506,15 @@ namespace LorsaLia.Views {
                                 (global::LorsaLia.Activos.Model.ActivosPorID.EObtenerActivosporID activos) => activos, "FechaCompra"),
                         }
                     ));
-                    refView_28.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
+                    valorFechaCompra.SetValue(global::Xamarin.Forms.Label.FontSizeProperty, new global::Xamarin.Forms.FontSizeConverter().ConvertFromInvariantString("15"));
                 }
-                parentView_13.Children.Add(refView_28);
+                cuadricula.Children.Add(valorFechaCompra);
                 // The grid goes in as the StackLayout's only child, so the padding set above wraps
                 // exactly this grid.
-                parentView_12.Children.Add(parentView_13);
+                tarjeta.Children.Add(cuadricula);
                 // The padded StackLayout is the root of the card, not the grid. Any styling meant
                 // for the whole card belongs on this object.
-                return parentView_12;
+                return tarjeta;
             }
         }
     }
