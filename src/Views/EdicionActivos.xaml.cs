@@ -69,8 +69,7 @@ namespace LorsaLia.Views
 
         void DateofBought_DateSelected(System.Object sender, Xamarin.Forms.DateChangedEventArgs e)
         {
-            var selectedDate = DateofBought.Date;
-            _editor.FechaCompra = selectedDate;
+            _editor.FechaCompra = DateofBought.Date;
         }
 
         void btn_borrar_Clicked(System.Object sender, System.EventArgs e)

@@ -46,8 +46,7 @@ namespace LorsaLia.Views
 
         void Date_DateSelected(object sender, DateChangedEventArgs e)
         {
-            DateTime Fecha = Nacimiento.Date;
-            _perfiles.FechaNacimiento = Fecha;
+            _perfiles.FechaNacimiento = Nacimiento.Date;
         }
 
         async void fotoPerfil_Clicked(object sender, EventArgs e)
@@ -109,11 +108,10 @@ namespace LorsaLia.Views
                                 // int.MaxValue bytes.
                                 await stream.ReadAsync(bytes, 0, (int)stream.Length);
 
-                                var id = (Convert.ToBase64String(bytes));
                                 var newImagen = new FotoPerfil()
                                 {
                                     idPerfilUsuario = ((Usuario)Xamarin.Forms.Application.Current.Properties["Usuario"]).IdPerfilUsuario,
-                                    base64EncodedString = id.ToString()
+                                    base64EncodedString = Convert.ToBase64String(bytes)
                                 };
 
                                 // The bytes are already copied into the Base64 string, so the
@@ -172,11 +170,10 @@ namespace LorsaLia.Views
                         byte[] bytes = new byte[stream.Length];
                         await stream.ReadAsync(bytes, 0, (int)stream.Length);
 
-                        var id = (Convert.ToBase64String(bytes));
                         var newImagen = new FotoPerfil()
                         {
                             idPerfilUsuario = ((Usuario)Xamarin.Forms.Application.Current.Properties["Usuario"]).IdPerfilUsuario,
-                            base64EncodedString = id.ToString()
+                            base64EncodedString = Convert.ToBase64String(bytes)
                         };
 
                         imagen.Dispose();

@@ -59,8 +59,7 @@ namespace LorsaLia.Views
 
         void DatePicker_DateSelected(System.Object sender, Xamarin.Forms.DateChangedEventArgs e)
         {
-            var Date = DateofBought.Date;
-            _registro.FechaCompra = Date;
+            _registro.FechaCompra = DateofBought.Date;
         }
 
         /// <summary>

@@ -224,25 +224,13 @@ namespace LorsaLia.Activos.ViewModels
         }
 
          /// <summary>
-         /// Copies the bound fields into locals, validates the asset number, builds the insert
-         /// request and shows one of three alerts.
+         /// Validates the asset number, builds the insert request from the bound fields and shows
+         /// one of three alerts.
          /// </summary>
          async Task SaveActivo()
         {
             IsBusy = true;
 
-            string numActivo = this.numActivo;
-            string numEtiqueta = this.numEtiqueta;
-            string descCorta = this.descCorta;
-            string desCategoria = this.desCategoria;
-            string desEstado = this.desEstado;
-            int idEstado = this.idEstado;
-            int idCategoria = this.idCategoria;
-            int idUbicacion = this.idUbicacion;
-            string marca = this.marca;
-            string modelo = this.modelo;
-            string numSerie = this.numSerie;
-            string numFactura = this.numFactura;
             // Milliseconds since 1970-01-01 as a whole number, taken from the local purchase date
             // without any time-zone shift; the fractional part is dropped by the cast. Dates
             // before 1970 give a negative count.
@@ -260,7 +248,6 @@ namespace LorsaLia.Activos.ViewModels
                 await page.DisplayAlert(MensajesResource.TituloError, MensajesResource.MsjIngNumActiv, MensajesResource.BtnAceptar);
                 return;
             }
-            decimal costoActivo = this.costoActivo;
             try
             {
                 EActivoInsertarIn eIn = new EActivoInsertarIn();

@@ -239,8 +239,6 @@ namespace LorsaLia.TomaFisica.ViewModels
 
         async Task SelectItem()
         {
-
-            string IdTomaFisica = idTomaFisica;
             //Si la busqueda ya termino en cantidad en la toma final aparece un mensaje
             if (Encontrados == Convert.ToInt32(CantidadActivos))
             {
