@@ -38,7 +38,7 @@ namespace LorsaLia.Views
             // the indices are set against filled lists.
             await _editor.ExecuteLoadUbicaciones();
             await _editor.ExecuteLoadEstados();
-            await _editor.ExecuteLoaCategory();
+            await _editor.ExecuteLoadCategory();
             await _editor.ExecuteLoadItemsCommand();
 
             // Each picker selects the item whose id is the record's, wherever it stands in its list.

@@ -37,11 +37,11 @@ namespace LorsaLia.Views
 
         void pickerPais_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var paises = pickerPais.SelectedItem as EObtenerPais;
-            if (paises == null)
+            var pais = pickerPais.SelectedItem as EObtenerPais;
+            if (pais == null)
                 return;
-            _perfiles.Pais = paises.IdPais;
-            _perfiles.CodigoArea = paises.CodigoArea;
+            _perfiles.Pais = pais.IdPais;
+            _perfiles.CodigoArea = pais.CodigoArea;
         }
 
         void Date_DateSelected(object sender, DateChangedEventArgs e)
@@ -128,12 +128,12 @@ namespace LorsaLia.Views
                 }
                 else
                 {
-                    var tmpImgBoton = new StoreCameraMediaOptions();
-                    tmpImgBoton.PhotoSize = PhotoSize.Medium;
+                    var opcionesCamara = new StoreCameraMediaOptions();
+                    opcionesCamara.PhotoSize = PhotoSize.Medium;
                     // A camera photo is also kept in the device album.
-                    tmpImgBoton.SaveToAlbum = true;
+                    opcionesCamara.SaveToAlbum = true;
 
-                    var imagen = await CrossMedia.Current.TakePhotoAsync(tmpImgBoton);
+                    var imagen = await CrossMedia.Current.TakePhotoAsync(opcionesCamara);
                     if (imagen == null)
                         return;
 

@@ -32,7 +32,7 @@ namespace LorsaLia.Views
         {
             await _registro.ExecuteLoadUbicaciones();
             await _registro.ExecuteLoadEstados();
-            await _registro.ExecuteLoaCategory();
+            await _registro.ExecuteLoadCategory();
         }
 
         

@@ -187,7 +187,7 @@ namespace LorsaLia.Activos.ViewModels
         /// Reloads the category list. Each call replaces the WebServicesBase created in the
         /// constructor with a new one.
         /// </summary>
-        public async Task ExecuteLoaCategory()
+        public async Task ExecuteLoadCategory()
         {
             EObtenerCategorias.Clear();
             _webService = new WebServicesBase();

@@ -142,7 +142,7 @@ namespace LorsaLia.Activos.ViewModels
         /// Reloads categories from the service; on any failure the list stays empty and the error
         /// alert is shown.
         /// </summary>
-        public async Task ExecuteLoaCategory()
+        public async Task ExecuteLoadCategory()
         {
             EObtenerCategorias.Clear();
             // A fresh client per load, so these loaders can run without reusing the one from the
@@ -181,10 +181,10 @@ namespace LorsaLia.Activos.ViewModels
             try
             {
                 String url = ValoresServicioWeb.urlActivoporCategoria + "ObtenerEstados";
-                EEstadosReult eCat = await _webService.PostAsync<EEstadosReult>(url);
-                foreach (EEstadosActivo cat in eCat.ObtenerEstadosResult.EEstadosActivos)
+                EEstadosReult eEstados = await _webService.PostAsync<EEstadosReult>(url);
+                foreach (EEstadosActivo estado in eEstados.ObtenerEstadosResult.EEstadosActivos)
                 {
-                    EObtenerEstados.Add(cat);
+                    EObtenerEstados.Add(estado);
                 }
             }
             catch (Exception)
@@ -207,10 +207,10 @@ namespace LorsaLia.Activos.ViewModels
             try
             {
                 String url = ValoresServicioWeb.urlActivoporCategoria + "ObtenerUbicaciones";
-                EUbicacionesResult eCat = await _webService.PostAsync<EUbicacionesResult>(url);
-                foreach (EUbicacionActivo cat in eCat.ObtenerUbicacionesResult.EUbicacionActivos)
+                EUbicacionesResult eUbicaciones = await _webService.PostAsync<EUbicacionesResult>(url);
+                foreach (EUbicacionActivo ubicacion in eUbicaciones.ObtenerUbicacionesResult.EUbicacionActivos)
                 {
-                    EObtenerUbicaciones.Add(cat);
+                    EObtenerUbicaciones.Add(ubicacion);
                 }
             }
             catch (Exception)
