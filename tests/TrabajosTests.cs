@@ -3,7 +3,7 @@ using LorsaLia.Activos.ViewModels;
 using Xamarin.Forms;
 
 /// <summary>
-/// One test a job of ../shared/PLAN.md, each done on the phone stand-in as a user does it, against
+/// One test for each thing the app does, each done on the phone stand-in as a user does it, against
 /// the service stand-in; the save outcomes and the count's alerts are grouped with their job.
 /// </summary>
 public class TrabajosTests
