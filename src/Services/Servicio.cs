@@ -24,7 +24,7 @@ namespace LorsaLia.Services
 
                 // response
                 string result;
-                using (StreamReader streamReader = new StreamReader(((HttpWebResponse)httpWebRequest.GetResponse()).GetResponseStream()))
+                using (StreamReader streamReader = new StreamReader(httpWebRequest.GetResponse().GetResponseStream()))
                 {
                     result = streamReader.ReadToEnd();
                 };

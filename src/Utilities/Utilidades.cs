@@ -57,8 +57,8 @@ namespace LorsaLia.Utilities
 
             byte[] bytes = Encoding.ASCII.GetBytes(str);
             digest.BlockUpdate(bytes, 0, bytes.Length);
-            // 64 bytes is the 512-bit digest size. DoFinal also resets the digest.
-            byte[] result = new byte[64];
+            // DoFinal also resets the digest.
+            byte[] result = new byte[digest.GetDigestSize()];
             digest.DoFinal(result, 0);
 
             return BitConverter.ToString(result).Replace("-", "").ToLowerInvariant();
